@@ -22,7 +22,7 @@ public static class Scene
         foreach (FieldInfo field in script.GetType().GetFields(BindingFlags.Instance | BindingFlags.Public))
         {
             Type type = field.FieldType.IsArray ? field.FieldType.GetElementType() : field.FieldType;
-            if (field.GetValue(script) != null || type.IsAbstract || (type != typeof(GameObject) && !typeof(Component).IsAssignableFrom(type)))
+            if (field.GetValue(script) != null || (type != typeof(GameObject) && !typeof(Component).IsAssignableFrom(type)))
                 continue;
             if (!field.FieldType.IsArray)
             {
@@ -42,7 +42,7 @@ public static class Scene
         Transform tr = New<Transform>(parent, name);
         if (type == typeof(GameObject))
             return tr.gameObject;
-        Component component = type == typeof(Transform) ? tr : tr.gameObject.AddComponent(type);
+        Component component = tr.gameObject.AddComponent(type);
         return type.Assembly == typeof(UIBase).Assembly ? Fill(component) : component;
     }
 

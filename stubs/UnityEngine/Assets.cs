@@ -41,7 +41,7 @@ namespace UnityEngine
 
         public static AssetBundleCreateRequest LoadFromFileAsync(string path)
         {
-            return new AssetBundleCreateRequest(Directory.Exists(path) ? new AssetBundle(path) { name = path } : null);
+            return new AssetBundleCreateRequest(Directory.Exists(path) ? new AssetBundle(path) : null);
         }
 
         public T LoadAsset<T>(string name) where T : Object => m_strFolder == null ? null : Asset.Read(m_strFolder, name) as T;
