@@ -32,6 +32,8 @@ public static class Program
             for (int i = 0; i < ranking.m_Tr_Content.childCount; i++)
             {
                 Transform row = ranking.m_Tr_Content.GetChild(i);
+                if (!row.gameObject.activeSelf)
+                    continue;
                 var item = row.GetComponent<EzUIPlayerRankItem>();
                 Console.WriteLine($"row {i} at y {row.localPosition.y}: " + Describe(item, item.m_Label_Rank));
             }

@@ -51,7 +51,7 @@ public class UIIngameDPSHandler : MonoBehaviour
 			return -1;
 		}
 		
-		return 1;
+		return _A.m_Char.TotalDamage < _B.m_Char.TotalDamage ? 1 : 0;
 	}
 
 	public void Push(BaseBehaviour _base)

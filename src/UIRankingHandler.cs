@@ -198,8 +198,13 @@ public class UIRankingHandler : UIBase
             {
                 Lt_RankList.Add(GetItem());
             }
+            Lt_RankList[nCount].gameObject.SetActive(true);
             Lt_RankList[nCount++].SetData(m_eCurrentRankType, item.Value);
         }
+
+        // Rows left over from a longer earlier load are hidden.
+        for (int i = nCount; i < Lt_RankList.Count; ++i)
+            Lt_RankList[i].gameObject.SetActive(false);
 
 		// Reposition runs once after all rows are filled, so the grid lays out the final set.
 		m_Grid.Reposition();
@@ -383,7 +388,7 @@ public class UIRankingHandler : UIBase
     }
 
     /// <summary>
-    /// This resets only the header state. Rows already in the pool keep their last data.
+    /// This resets only the header state. Update_ hides the pooled rows that the load does not fill.
     /// </summary>
     void Clear()
     {

@@ -89,9 +89,10 @@ public class RankingTests
     }
 
     [Fact]
-    public void RowsAreReusedOnTheNextLoad()
+    public void RowsAreReusedOnTheNextLoadAndLeftoverRowsHidden()
     {
-        Serve(new Dictionary<string, object> { ["myRank"] = Player(150, "Me"), ["a"] = Player(1, "Aria"), ["b"] = Player(2, "Borin") });
+        var two = new Dictionary<string, object> { ["myRank"] = Player(150, "Me"), ["a"] = Player(1, "Aria"), ["b"] = Player(2, "Borin") };
+        Serve(two);
         Open(UISubPage.ArenaRanking);
         List<EzUIPlayerRankItem> first = Rows();
 
@@ -99,8 +100,13 @@ public class RankingTests
         Open(UISubPage.ArenaRanking);
 
         Assert.Equal(first, Rows());
-        Assert.Equal(new[] { "Cyra", "Borin" }, Rows().Select(r => r.m_Label_UserName.text));
+        Assert.Equal("Cyra", first[0].m_Label_UserName.text);
+        Assert.Equal(new[] { true, false }, first.Select(r => r.gameObject.activeSelf));
         Assert.Equal(new[] { false, false, true }, new[] { first[0].m_Label_Rank_01, first[0].m_Label_Rank_02, first[0].m_Label_Rank_03 }.Select(l => l.gameObject.activeSelf));
+
+        Serve(two);
+        Open(UISubPage.ArenaRanking);
+        Assert.Equal(new[] { true, true }, first.Select(r => r.gameObject.activeSelf));
     }
 
     [Fact]
