@@ -20,8 +20,7 @@ public class ResourceHandler : MonoBehaviour {
 	{
 		if(_bIsInstantiate)
 		{
-			T temp = null;
-			temp = (T)Resources.Load(_path + _name , typeof(T));
+			T temp = (T)Resources.Load(_path + _name , typeof(T));
 			if(temp == null)
 			{
 				Debug.LogError("[ResourceHandler | GetObject] Path : " + _path + " Type : " + typeof(T) + " Name : " + _name);

@@ -147,7 +147,7 @@ public class UIRankingHandler : UIBase
     {
         // Row items are parented under m_Tr_Content with zero position, identity rotation and unit
         // scale.
-        GameObject obj = STUtil.Instantiate( (UnityEngine.Object)m_Obj_RankItem, Vector3.zero, Quaternion.identity, Vector3.one, m_Tr_Content);
+        GameObject obj = STUtil.Instantiate( m_Obj_RankItem, Vector3.zero, Quaternion.identity, Vector3.one, m_Tr_Content);
 
         EzUIPlayerRankItem item = obj.GetComponent<EzUIPlayerRankItem>();
         // Init runs here so every pooled item is ready before its first SetData.
