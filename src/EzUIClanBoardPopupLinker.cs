@@ -38,13 +38,13 @@ public class EzUIClanBoardPopupLinker : MonoBehaviour
 
     public void ShowPopup()
     {
-        UserDataManager.Instance.doGetBoardList(m_iPage, ((string doGetBoardList) =>
+        UserDataManager.Instance.doGetBoardList(m_iPage, ((string json) =>
         {
             // A null or empty response leaves the previous posts in place and does not activate
             // the board.
-            if (string.IsNullOrEmpty(doGetBoardList) == false)
+            if (string.IsNullOrEmpty(json) == false)
             {
-                var _response = STUtil.ToObject<BosClanBoardData>(doGetBoardList);
+                var _response = STUtil.ToObject<BosClanBoardData>(json);
                 Clear();
                 Update_(_response);
             }

@@ -122,12 +122,12 @@ public class UIRankingHandler : UIBase
                 break;
         }
 
-        UserDataManager.Instance.doLoadRank(strType, doLoadRank =>
+        UserDataManager.Instance.doLoadRank(strType, json =>
         {
             // A null or empty response leaves the screen as it was.
-            if (!string.IsNullOrEmpty(doLoadRank))
+            if (!string.IsNullOrEmpty(json))
             {
-                ArenaRankData data = STUtil.ToObject<ArenaRankData>(doLoadRank);
+                ArenaRankData data = STUtil.ToObject<ArenaRankData>(json);
                 Update_(data);
             }
         });
